@@ -1,0 +1,11 @@
+/// <summary>
+/// The flags sit in bits 24 to 26, which leaves the lower bits free when they are combined.
+/// </summary>
+[System.Flags]
+public enum tk2dTileFlags
+{
+    None = 0x00000000,
+    FlipX = 0x01000000,
+    FlipY = 0x02000000,
+    Rot90 = 0x04000000,
+}
