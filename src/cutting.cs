@@ -135,7 +135,7 @@ public class cutting : MonoBehaviour {
 		
 		
 		// "next" becomes tappable only after the fade.
-		GameObject.Find ("next").AddComponent<ButtonEffect>();
+		GameObject.Find ("next").AddComponent<ScaleBtnEffect>();
 		GameObject.Find("next").GetComponent<tk2dButton>().enabled=true;
 	}
 	

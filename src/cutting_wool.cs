@@ -12,7 +12,7 @@ public class cutting_wool : MonoBehaviour {
 	void Start () {
 		iTween.MoveTo(GameObject.Find ("cutter"), iTween.Hash("x",3.04f, "y",-1.677f,"time",0.7f,"easeType",iTween.EaseType.easeOutBack));
 		GameObject.Find ("cutter").AddComponent<Drag>();
-		GameObject.Find ("cutter").AddComponent<ArrowEffect>();
+		GameObject.Find ("cutter").AddComponent<LeftArrowEffect>();
 	}
 		
 	public void cutter()

@@ -302,7 +302,7 @@ public class designing : MonoBehaviour {
 		
 		// The button is enabled only after the fade, so "next" cannot be tapped while still
 		// invisible.
-		GameObject.Find("next".ToString()).AddComponent<ButtonEffect>();
+		GameObject.Find("next".ToString()).AddComponent<ScaleBtnEffect>();
 		
 		GameObject.Find("next".ToString()).GetComponent<tk2dButton>().enabled = true;		
 		

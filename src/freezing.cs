@@ -238,7 +238,7 @@ public class freezing : MonoBehaviour {
 			yield return new WaitForSeconds(0.2f);
 		}
 		
-		GameObject.Find("next".ToString()).AddComponent<ButtonEffect>();
+		GameObject.Find("next".ToString()).AddComponent<ScaleBtnEffect>();
 		
 		GameObject.Find("next".ToString()).GetComponent<tk2dButton>().enabled = true;		
 		

@@ -27,7 +27,7 @@ public class main_menu : MonoBehaviour {
 		// has arrived.
 		yield return new WaitForSeconds(0.6f);
 		
-		GameObject.Find ("logo").AddComponent<ButtonEffect>();
+		GameObject.Find ("logo").AddComponent<ScaleBtnEffect>();
 		GameObject.Find ("logo_s").GetComponent<AudioSource>().Play ();
 		
 		
@@ -42,7 +42,7 @@ public class main_menu : MonoBehaviour {
 			"easeType",iTween.EaseType.easeOutBack
 			));
 		yield return new WaitForSeconds(0.6f);
-		GameObject.Find ("man").AddComponent<ArrowEffect>();
+		GameObject.Find ("man").AddComponent<LeftArrowEffect>();
 		
 		
 		yield return new WaitForSeconds(0.4f);
@@ -65,7 +65,7 @@ public class main_menu : MonoBehaviour {
 			"easeType",iTween.EaseType.easeOutBounce
 			));
 		yield return new WaitForSeconds(0.6f);
-		GameObject.Find ("rate").AddComponent<ButtonEffect>();
+		GameObject.Find ("rate").AddComponent<ScaleBtnEffect>();
 		GameObject.Find ("rate_s").GetComponent<AudioSource>().Play ();
 		
 		

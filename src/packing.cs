@@ -206,7 +206,7 @@ public class packing : MonoBehaviour {
         }
 
         // The next button only accepts taps after the fade has finished.
-        GameObject.Find("next").AddComponent<ButtonEffect>();
+        GameObject.Find("next").AddComponent<ScaleBtnEffect>();
         GameObject.Find("next").GetComponent<tk2dButton>().enabled = true;
     }
 

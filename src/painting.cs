@@ -130,7 +130,7 @@ public class painting : MonoBehaviour {
             yield return new WaitForSeconds(0.2f);
         }
     
-        GameObject.Find("next").AddComponent<ButtonEffect>();
+        GameObject.Find("next").AddComponent<ScaleBtnEffect>();
         GameObject.Find("next").GetComponent<tk2dButton>().enabled = true;
     }
     

@@ -187,7 +187,7 @@ public class put_on_table : MonoBehaviour {
             yield return new WaitForSeconds(0.2f);
         }
 
-        GameObject.Find("next").AddComponent<ButtonEffect>();
+        GameObject.Find("next").AddComponent<ScaleBtnEffect>();
         GameObject.Find("next").GetComponent<tk2dButton>().enabled = true;
     }
 

@@ -118,7 +118,7 @@ public class sewing : MonoBehaviour {
 
         // The button is enabled only after it is fully faded in, so it cannot be pressed while
         // still invisible.
-        GameObject.Find("next").AddComponent<ButtonEffect>();
+        GameObject.Find("next").AddComponent<ScaleBtnEffect>();
         GameObject.Find("next").GetComponent<tk2dButton>().enabled = true;
 
     }

@@ -196,7 +196,7 @@ public class shading : MonoBehaviour {
             yield return new WaitForSeconds(0.2f);
         }
 
-        GameObject.Find("next").AddComponent<ButtonEffect>();
+        GameObject.Find("next").AddComponent<ScaleBtnEffect>();
         GameObject.Find("next").GetComponent<tk2dButton>().enabled = true;
     }
     void next()

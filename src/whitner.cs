@@ -277,7 +277,7 @@ public class whitner : MonoBehaviour {
 			yield return new WaitForSeconds(0.2f);
 		}
 		// "next" becomes clickable only after the fade, so it cannot be pressed while still faint.
-		GameObject.Find("next").AddComponent<ButtonEffect>();
+		GameObject.Find("next").AddComponent<ScaleBtnEffect>();
 		GameObject.Find ("next").GetComponent<tk2dButton> ().enabled = true;
 
 	}

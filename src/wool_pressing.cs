@@ -92,7 +92,7 @@ public class wool_pressing : MonoBehaviour {
 		yield return new WaitForSeconds(1f);
 
 
-		GameObject.Find("next").AddComponent<ButtonEffect>();
+		GameObject.Find("next").AddComponent<ScaleBtnEffect>();
 		GameObject.Find ("next").GetComponent<tk2dButton> ().enabled = true;
 		
 	}

@@ -139,7 +139,7 @@ public class wool_refinment : MonoBehaviour
         GameObject.Find("taskparticles").transform.GetComponent<ParticleSystem>().Stop();
         // The button becomes active only after the fade ends, about 3.3 s after stop().
         GameObject.Find("next").GetComponent<tk2dButton>().enabled = true;
-        GameObject.Find("next").AddComponent<ButtonEffect>();
+        GameObject.Find("next").AddComponent<ScaleBtnEffect>();
     }
     void next()
     {
