@@ -244,7 +244,7 @@ public class Player
         Sounds("leaveSound", "swishSound", "swish_ding", "cutter_s", "star_s", "pick", "drop");
         Particles("wool_p", "dust");
         Celebration();
-        Sprite("cutter", 10, -1.677f);
+        Sprite("cutter", 3.04f, -1.677f);
         Sprite("bucket", 10, -2.34f);
         Sprite("wool_sheep", -2, 0);
         Sprite("sheep", -2, 0, 1, 0);
@@ -262,6 +262,9 @@ public class Player
         Sounds("gasLeakSound", "machineSound", "rushAirSound");
         Particles("dust", "wool1_p", "wool2_p");
         Celebration();
+        // The machine runs from the scene's start (play on awake); the script only stops it.
+        foreach (string sound in new[] { "gasLeakSound", "machineSound", "rushAirSound" }) GameObject.Find(sound).GetComponent<AudioSource>().Play();
+        GameObject.Find("dust").GetComponent<ParticleSystem>().Play();
         Sprites("bar", "machine", "w1", "w2", "w3", "w11", "w22", "w33");
         Script<wool_pressing>("wool_pressing");
     }
