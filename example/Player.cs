@@ -191,9 +191,8 @@ public class Player
     void Story1()
     {
         Begin("story1, truck_move");
-        Sounds("dustSound", "jadoSound", "leaveSound", "sheepSound", "swish_ding", "task_s", "truck_s", "pick", "drop");
-        Particles("taskparticles");
-        Button("next", 6, -3.5f).GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
+        Sounds("leaveSound", "sheepSound", "swish_ding", "truck_s", "pick", "drop");
+        Celebration();
         Pieces("s", 6, -7, -3.5f, 1.5f);
         Sprite("s11", -4, 2, 0).GetComponent<tk2dSprite>().Collection.spriteNames =
             new[] { "empty pen", "1 sheep", "2 sheep", "3 sheep", "4 sheep", "5 sheep", "6 sheep" };

@@ -52,8 +52,7 @@ public class iTween : MonoBehaviour
         iTween tween = target.AddComponent<iTween>();
         tween.kind = kind;
         tween.order = ++created;
-        tween.args = Hash();
-        foreach (DictionaryEntry entry in args) tween.args[((string)entry.Key).ToLowerInvariant()] = entry.Value;
+        tween.args = args;
         tween.delay = tween.Number("delay", 0);
         tween.ease = tween.args["easetype"] is EaseType e ? e : EaseType.linear;
         tween.loop = tween.args["looptype"] is LoopType l ? l : LoopType.none;
@@ -96,7 +95,7 @@ public class iTween : MonoBehaviour
         running = true;
         from = Current;
         to = from;
-        string whole = kind == Kind.move ? "position" : kind == Kind.rotate ? "rotation" : kind == Kind.scale ? "scale" : "amount";
+        string whole = kind == Kind.move ? "position" : kind == Kind.scale ? "scale" : "";
         Vector3 target = args[whole] is Vector3 v ? v : kind == Kind.shake ? Vector3.zero : from;
         string[] names = { "x", "y", "z" };
         for (int axis = 0; axis < 3; axis++)
@@ -109,7 +108,6 @@ public class iTween : MonoBehaviour
         if (args.ContainsKey("speed"))
         {
             Vector3 d = to - from;
-            if (kind == Kind.shake) d = Vector3.zero;
             time = (float)Math.Sqrt(d.x * d.x + d.y * d.y + d.z * d.z) / Number("speed", 1);
         }
     }

@@ -60,7 +60,6 @@ namespace UnityEngine
     public static class Time
     {
         public static float deltaTime { get { return Engine.FrameTime; } }
-        public static float time { get { return (float)Engine.now; } }
     }
 
     public static class Debug

@@ -3,7 +3,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Reflection;
 
 namespace UnityEngine
 {
@@ -83,7 +82,7 @@ namespace UnityEngine
             StartNew();
             Pointer();
             foreach (MonoBehaviour behaviour in Live())
-                if (behaviour.enabled) Lifecycle(behaviour, "Update");
+                if (behaviour.enabled && behaviour.started) Lifecycle(behaviour, "Update");
             foreach (Timer timer in invokes.ToArray())
                 if (timer.due <= now + 1e-6 && invokes.Remove(timer) && !timer.owner.destroyed)
                     timer.owner.Call(timer.methodName);
@@ -146,11 +145,7 @@ namespace UnityEngine
 
         static void Lifecycle(MonoBehaviour behaviour, string name)
         {
-            if (behaviour.destroyed || !behaviour.gameObject.activeInHierarchy) return;
-            MethodInfo method = MonoBehaviour.Find(behaviour.GetType(), name);
-            if (method == null) return;
-            if (method.ReturnType == typeof(IEnumerator)) behaviour.StartCoroutine((IEnumerator)method.Invoke(behaviour, null));
-            else method.Invoke(behaviour, null);
+            if (!behaviour.destroyed && behaviour.gameObject.activeInHierarchy) behaviour.Call(name);
         }
 
         internal static Coroutine Start(MonoBehaviour owner, string methodName, IEnumerator routine)

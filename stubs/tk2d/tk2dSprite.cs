@@ -9,11 +9,7 @@ public class tk2dSprite : MonoBehaviour
     public tk2dSpriteCollectionData Collection = new tk2dSpriteCollectionData();
     public int spriteId;
 
-    public int SortingOrder
-    {
-        get { return GetComponent<Renderer>().sortingOrder; }
-        set { GetComponent<Renderer>().sortingOrder = value; }
-    }
+    public int SortingOrder { get { return GetComponent<Renderer>().sortingOrder; } }
 
     public void SetSprite(int newSpriteId) { spriteId = newSpriteId; }
 
