@@ -81,9 +81,9 @@ public class HatTests : PlayerTest
         Assert.Equal(-0.08f, X("black"), 2);
         Assert.Equal(-11, X("red"));
         Play("tap machine", "wait 0.3");
-        Assert.True(Find("smoke1").GetComponent<ParticleSystem>().isPlaying);
+        Assert.True(Emitting("smoke1"));
         Play("wait 5");
-        Assert.False(Find("smoke1").GetComponent<ParticleSystem>().isPlaying);
+        Assert.False(Emitting("smoke1"));
         Play("wait 2");
         Assert.Equal(11, X("black"), 2);
         Play("wait 3.2", "tap next", "wait 0.1");

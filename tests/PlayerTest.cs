@@ -50,4 +50,6 @@ public abstract class PlayerTest : IDisposable
     protected static bool Enabled(string name) { return Find(name).GetComponent<tk2dButton>().enabled; }
 
     protected static bool Playing(string name) { return Find(name).GetComponent<AudioSource>().isPlaying; }
+
+    protected static bool Emitting(string name) { return Find(name).GetComponent<ParticleSystem>().isPlaying; }
 }

@@ -3,8 +3,6 @@ using Xunit;
 
 public class WoolTests : PlayerTest
 {
-    static bool Emitting(string name) { return Find(name).GetComponent<ParticleSystem>().isPlaying; }
-
     [Fact]
     public void ShearingFadesTheFleeceInAbout182FramesThenTheWoolGoesIntoTheBucket()
     {

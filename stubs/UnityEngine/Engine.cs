@@ -130,7 +130,7 @@ namespace UnityEngine
         {
             if (!target.activeInHierarchy || target.GetComponent<Collider2D>() == null) return;
             foreach (MonoBehaviour behaviour in target.GetComponents<MonoBehaviour>())
-                if (behaviour.enabled && !behaviour.destroyed) Lifecycle(behaviour, message);
+                if (behaviour.enabled) Lifecycle(behaviour, message);
         }
 
         static List<MonoBehaviour> Live()

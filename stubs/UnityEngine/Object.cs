@@ -70,12 +70,7 @@ namespace UnityEngine
         }
 
         /// <summary>A component of T or of a subclass of T, or null.</summary>
-        public T GetComponent<T>()
-        {
-            foreach (Component c in components)
-                if (c is T found) return found;
-            return default(T);
-        }
+        public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
 
         public Component GetComponent(Type type)
         {

@@ -1,7 +1,7 @@
 // Stand-in for 2D Toolkit's button: the scene sets its target and message names as the Inspector
 // would. An enabled button sends messageName to the target when tapped (pressed and released); a
 // hold button sends pressedMessageName on press and releasedMessageName on release. A disabled one
-// does nothing.
+// does nothing, since the engine sends pointer messages to enabled behaviours only.
 using UnityEngine;
 
 public class tk2dButton : MonoBehaviour
@@ -13,12 +13,11 @@ public class tk2dButton : MonoBehaviour
 
     void OnMouseDown()
     {
-        if (enabled && pressedMessageName != "") targetObject.SendMessage(pressedMessageName);
+        if (pressedMessageName != "") targetObject.SendMessage(pressedMessageName);
     }
 
     void OnMouseUp()
     {
-        if (!enabled) return;
         if (releasedMessageName != "") targetObject.SendMessage(releasedMessageName);
         if (messageName != "") targetObject.SendMessage(messageName);
     }
