@@ -3,10 +3,6 @@ using Xunit;
 
 public class HatTests : PlayerTest
 {
-    static float X(string name) { return Find(name).transform.position.x; }
-
-    static float Scale(string name) { return Find(name).transform.localScale.x; }
-
     /// <summary>Picks the colour in scene 9, as a player does, then opens the scene.</summary>
     void WithColour(string colour, int scene)
     {

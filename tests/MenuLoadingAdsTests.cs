@@ -34,9 +34,9 @@ public class MenuLoadingAdsTests : PlayerTest
         Assert.Equal(16, Application.loadedLevel);
         Assert.Contains("AdMob: interstitial admob-interstitial shown", Output);
         Play("wait 2.9");
-        Assert.InRange(Find("progressBar").transform.localScale.x, 0.4f, 0.6f);
+        Assert.InRange(Scale("progressBar"), 0.4f, 0.6f);
         Play("wait 2.6");
-        Assert.Equal(1, Find("progressBar").transform.localScale.x, 3);
+        Assert.Equal(1, Scale("progressBar"), 3);
         Assert.Equal(16, Application.loadedLevel);
         Play("wait 1");
         Assert.Equal(6, Application.loadedLevel);

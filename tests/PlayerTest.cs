@@ -45,6 +45,10 @@ public abstract class PlayerTest : IDisposable
 
     protected static GameObject Find(string name) { return GameObject.Find(name); }
 
+    protected static float X(string name) { return Find(name).transform.position.x; }
+
+    protected static float Scale(string name) { return Find(name).transform.localScale.x; }
+
     protected static float Alpha(string name) { return Find(name).GetComponent<tk2dSprite>().color.a; }
 
     protected static bool Enabled(string name) { return Find(name).GetComponent<tk2dButton>().enabled; }

@@ -16,13 +16,13 @@ public class StoryDeliveryTests : PlayerTest
         }
         Assert.NotNull(Find("back"));
         Play("press move", "wait 0.5", "release");
-        float stopped = Find("truck").transform.position.x;
+        float stopped = X("truck");
         Play("wait 1");
-        Assert.Equal(stopped, Find("truck").transform.position.x);
+        Assert.Equal(stopped, X("truck"));
         Play("press back", "wait 0.25", "release");
-        Assert.Equal(stopped - 2, Find("truck").transform.position.x, 0);
+        Assert.Equal(stopped - 2, X("truck"), 0);
         Play("press move", "wait 2", "release", "wait 4");
-        Assert.True(Find("truck").transform.position.x >= 0.9f);
+        Assert.True(X("truck") >= 0.9f);
         Assert.Null(Find("move"));
         Assert.True(Enabled("next"));
         Play("tap next", "wait 7");
@@ -35,9 +35,9 @@ public class StoryDeliveryTests : PlayerTest
     {
         Play("load 2", "wait 4.3");
         Assert.True(Playing("truck_s"));
-        Assert.Equal(8.75f - 9 / 2f, Find("truck").transform.position.x, 1);
+        Assert.Equal(8.75f - 9 / 2f, X("truck"), 1);
         Play("wait 4.1");
-        Assert.Equal(17.5f, Find("truck").transform.position.x, 2);
+        Assert.Equal(17.5f, X("truck"), 2);
         Assert.False(Playing("truck_s"));
         Assert.Equal(2, Application.loadedLevel);
         Play("wait 0.5");
@@ -53,10 +53,10 @@ public class StoryDeliveryTests : PlayerTest
         {
             DragTo("b" + box, 2, -0.4f);
             Play("wait 1.1");
-            Assert.Equal(2.05f, Find("b" + box).transform.position.x, 2);
+            Assert.Equal(2.05f, X("b" + box), 2);
         }
         Play("wait 4");
-        Assert.Equal(-3.42f, Find("replay").transform.position.x, 2);
+        Assert.Equal(-3.42f, X("replay"), 2);
         Play("tap rate");
         Assert.Contains("open https://play.google.com/store/apps/details?id=com.example.game", Output);
         cutting.scene_count = 2;
@@ -77,12 +77,12 @@ public class StoryDeliveryTests : PlayerTest
         Transform sheep = Find("s1").transform;
         Vector3 grabbedAt = sheep.position, scale = sheep.localScale;
         Play("press s1", "move 3 3");
-        Assert.Equal(1, Find("ind_truck").transform.localScale.x);
+        Assert.Equal(1, Scale("ind_truck"));
         Assert.Equal(1, sheep.localScale.x);
         Play("release");
         Assert.Equal(grabbedAt, sheep.position);
         Assert.Equal(scale.x, sheep.localScale.x, 1);
-        Assert.Equal(0, Find("ind_truck").transform.localScale.x);
+        Assert.Equal(0, Scale("ind_truck"));
         Assert.Equal("empty pen", Find("s11").GetComponent<tk2dSprite>().CurrentSpriteName);
     }
 
@@ -94,7 +94,7 @@ public class StoryDeliveryTests : PlayerTest
         DragTo("s2", -6, 0);
         Play("wait 0.5");
         Assert.Equal(start, Find("s2").transform.position);
-        Assert.Equal(0, Find("s11").transform.localScale.x);
+        Assert.Equal(0, Scale("s11"));
         Assert.Null(Find("s2").GetComponent<Drag>());
     }
 }

@@ -15,8 +15,8 @@ public class WoolTests : PlayerTest
         Assert.InRange(Alpha("w1"), 0.9f, 1);
         Assert.True(Playing("star_s"));
         Play("release", "wait 1.5");
-        Assert.Equal(-7, Find("cutter").transform.position.x, 2);
-        Assert.Equal(3.1f, Find("bucket").transform.position.x, 2);
+        Assert.Equal(-7, X("cutter"), 2);
+        Assert.Equal(3.1f, X("bucket"), 2);
         for (int wool = 1; wool <= 3; wool++)
         {
             Assert.False(Enabled("next"));
@@ -24,8 +24,8 @@ public class WoolTests : PlayerTest
             Play("wait 0.5");
         }
         Play("wait 1.5");
-        Assert.Equal(8, Find("bucket").transform.position.x, 2);
-        Assert.Equal(8 - 3.1f + 2.73f, Find("w1").transform.position.x, 2);
+        Assert.Equal(8, X("bucket"), 2);
+        Assert.Equal(8 - 3.1f + 2.73f, X("w1"), 2);
         Play("wait 4", "tap next", "wait 0.1");
         Assert.Equal(3, Application.loadedLevel);
     }
@@ -40,7 +40,7 @@ public class WoolTests : PlayerTest
         Assert.Equal(shorn, Alpha("wool_sheep"));
         Assert.False(Playing("cutter_s") || Emitting("wool_p") || Emitting("dust"));
         Play("release");
-        Assert.InRange(Find("cutter").transform.position.x, 3.03f, 3.25f);
+        Assert.InRange(X("cutter"), 3.03f, 3.25f);
     }
 
     [Fact]
@@ -52,7 +52,7 @@ public class WoolTests : PlayerTest
             DragTo(wool, 2.5f, 1.2f);
             Play("wait 1.6");
         }
-        Assert.Equal(5.2f, Find("w33").transform.position.x, 2);
+        Assert.Equal(5.2f, X("w33"), 2);
         Assert.True(Playing("gasLeakSound"));
         Play("wait 2.5");
         Assert.False(Playing("gasLeakSound"));
@@ -70,7 +70,7 @@ public class WoolTests : PlayerTest
     public void PressingRunsByItselfForAbout13SecondsThenNextGoesToTheLoadingScreen()
     {
         Play("load 5", "wait 7");
-        Assert.Equal(0, Find("w33").transform.localScale.x);
+        Assert.Equal(0, Scale("w33"));
         Assert.True(Emitting("wool1_p") && Playing("rushAirSound"));
         Play("wait 3");
         Assert.False(Emitting("wool1_p") || Playing("machineSound"));
@@ -91,7 +91,7 @@ public class WoolTests : PlayerTest
             Assert.Equal(pass, cutting.scene_count);
             Assert.Equal(pass < 3, Output.Split("scene 6: cutting").Length - 1 == pass + 1);
         }
-        Assert.Equal(7.7f, Find("pes").transform.position.x, 2);
+        Assert.Equal(7.7f, X("pes"), 2);
         Play("wait 3", "tap next", "wait 0.1");
         Assert.Equal(7, Application.loadedLevel);
     }
