@@ -8,7 +8,7 @@ public class ScaleBtnEffect : MonoBehaviour {
 		// forever.
 		iTween.ScaleTo (gameObject , iTween.Hash("x",gameObject.transform.localScale.x+0.05f,
 			                                        "y",gameObject.transform.localScale.y+0.05f,
-			                                        "z",gameObject.transform.localScale.y+0.05f,
+			                                        "z",gameObject.transform.localScale.z+0.05f,
 			                                        "time",0.5f,
 		                                        "easetype",iTween.EaseType.easeOutElastic,
 		                                        "loopType",iTween.LoopType.pingPong)); 

@@ -122,11 +122,11 @@ public class painting : MonoBehaviour {
             GameObject.Find("dustSound").GetComponent<AudioSource>().Play();
         }
 
-        // Because alpha is added to on each pass, a second celebration raises it above 1. The fade
-        // only looks right on the first pass.
+        // Each pass raises alpha to its own step and never lowers it, so an overlapping celebration
+        // keeps to the first one's 2 s fade and stops at 1.
         for (int i = 0; i < 10; i++)
         {
-            GameObject.Find("next").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, GameObject.Find("next").GetComponent<tk2dSprite>().color.a + 0.1f);
+            GameObject.Find("next").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, Mathf.Max(GameObject.Find("next").GetComponent<tk2dSprite>().color.a, (i + 1) * 0.1f));
             yield return new WaitForSeconds(0.2f);
         }
     

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's value types: Vector2, Vector3, Color and Bounds.
+// Stand-in for the Unity engine's value types: Vector2, Vector3, Color and Bounds; and Mathf.
 using System.Globalization;
 
 namespace UnityEngine
@@ -53,5 +53,10 @@ namespace UnityEngine
 
         public Vector3 min { get { return center - size * 0.5f; } }
         public Vector3 max { get { return center + size * 0.5f; } }
+    }
+
+    public static class Mathf
+    {
+        public static float Max(float a, float b) { return a > b ? a : b; }
     }
 }
