@@ -130,7 +130,12 @@ public class painting : MonoBehaviour {
             yield return new WaitForSeconds(0.2f);
         }
     
-        GameObject.Find("next").AddComponent<ScaleBtnEffect>();
+        // Only the first celebration starts next's pulse: a second one would start from the pulsed
+        // scale and pulse above it.
+        if (GameObject.Find("next").GetComponent<ScaleBtnEffect>() == null)
+        {
+            GameObject.Find("next").AddComponent<ScaleBtnEffect>();
+        }
         GameObject.Find("next").GetComponent<tk2dButton>().enabled = true;
     }
     

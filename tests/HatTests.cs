@@ -64,7 +64,10 @@ public class HatTests : PlayerTest
         Assert.Equal(2, GameManager.Instance.color);
         Assert.Equal(0, Scale("black_pes"));
         Assert.Equal(1, Scale("red_pes"), 2);
-        Play("wait 6", "tap next", "wait 0.1");
+        Play("wait 6");
+        // Both celebrations have ended: next pulses once, from its own scale of 1.
+        Assert.InRange(Scale("next"), 1, 1.07f);
+        Play("tap next", "wait 0.1");
         Assert.Equal(10, Application.loadedLevel);
         Assert.Equal(2, GameManager.Instance.color);
     }
