@@ -16,7 +16,7 @@ public class shading : MonoBehaviour {
 	void Start () {
         StartCoroutine("bar_loop");
         GameObject.Find("railSound").GetComponent<AudioSource>().Play();
-        iTween.MoveTo(GameObject.Find("pes1"), iTween.Hash(new object[] { "x",0.1f,"y",-1f,"time",1.5f,"islocal",true,"easeType", iTween.EaseType.linear }));
+        iTween.MoveTo(GameObject.Find("pes1"), iTween.Hash("x",0.1f,"y",-1f,"time",1.5f,"islocal",true,"easeType", iTween.EaseType.linear));
         Invoke("w8", 1.5f);
 	}
 
@@ -81,10 +81,10 @@ public class shading : MonoBehaviour {
         GameObject.Find("machineSound").GetComponent<AudioSource>().Play();
         // Swings the handle down; the wheels loop at 2500 degrees per 2.5 seconds, 1000 degrees a
         // second, until paused.
-        iTween.RotateTo(GameObject.Find("handle"), iTween.Hash(new object[] { "x", -180f, "time",1f,"easeType",iTween.EaseType.easeOutBounce }));
-        iTween.MoveTo(GameObject.Find("handle"), iTween.Hash(new object[] { "x", 1.29f, "y", -0.587f, "time",1f, "islocal", true, "easeType", iTween.EaseType.linear }));
-        iTween.RotateTo(GameObject.Find("wheel"), iTween.Hash(new object[] { "z", -2500f, "time", 2.5f, "easeType", iTween.EaseType.linear,"loopType",iTween.LoopType.loop }));
-        iTween.RotateTo(GameObject.Find("small_wheel"), iTween.Hash(new object[] { "z", 2500f, "time", 2.5f, "easeType", iTween.EaseType.linear, "loopType", iTween.LoopType.loop }));
+        iTween.RotateTo(GameObject.Find("handle"), iTween.Hash("x", -180f, "time",1f,"easeType",iTween.EaseType.easeOutBounce));
+        iTween.MoveTo(GameObject.Find("handle"), iTween.Hash("x", 1.29f, "y", -0.587f, "time",1f, "islocal", true, "easeType", iTween.EaseType.linear));
+        iTween.RotateTo(GameObject.Find("wheel"), iTween.Hash("z", -2500f, "time", 2.5f, "easeType", iTween.EaseType.linear,"loopType",iTween.LoopType.loop));
+        iTween.RotateTo(GameObject.Find("small_wheel"), iTween.Hash("z", 2500f, "time", 2.5f, "easeType", iTween.EaseType.linear, "loopType", iTween.LoopType.loop));
         yield return new WaitForSeconds(1f);
         // The machine shake is created only here; action2 and action3 resume this paused tween, so
         // action1 must run first.
@@ -97,16 +97,16 @@ public class shading : MonoBehaviour {
         iTween.Pause(GameObject.Find("machine"));
         iTween.Pause(GameObject.Find("wheel"));
         iTween.Pause(GameObject.Find("small_wheel"));
-        iTween.RotateTo(GameObject.Find("handle"), iTween.Hash(new object[] { "x", -180f, "time", 1f, "easeType", iTween.EaseType.easeOutBounce }));
+        iTween.RotateTo(GameObject.Find("handle"), iTween.Hash("x", -180f, "time", 1f, "easeType", iTween.EaseType.easeOutBounce));
         // Raises the handle back to y -0.29, the rest position matching the press depth of -0.587.
-        iTween.MoveTo(GameObject.Find("handle"), iTween.Hash(new object[] { "x", 1.29f, "y", -0.29f, "time", 1f, "islocal", true, "easeType", iTween.EaseType.linear }));
+        iTween.MoveTo(GameObject.Find("handle"), iTween.Hash("x", 1.29f, "y", -0.29f, "time", 1f, "islocal", true, "easeType", iTween.EaseType.linear));
         yield return new WaitForSeconds(0.1f);
         StartCoroutine("bar_loop");
         GameObject.Find("railSound").GetComponent<AudioSource>().Play();
         // shade1 slides off to x 7 while pes2 slides in, both over 2 seconds, matching the 2
         // second wait before the handle is re-enabled.
-        iTween.MoveTo(GameObject.Find("shade1"), iTween.Hash(new object[] { "x",7f,"y",-1f,"time",2f,"easeType", iTween.EaseType.linear }));
-        iTween.MoveTo(GameObject.Find("pes2"), iTween.Hash(new object[] { "x", 0.1f, "y", -1f, "time", 2f, "islocal", true, "easeType", iTween.EaseType.linear }));
+        iTween.MoveTo(GameObject.Find("shade1"), iTween.Hash("x",7f,"y",-1f,"time",2f,"easeType", iTween.EaseType.linear));
+        iTween.MoveTo(GameObject.Find("pes2"), iTween.Hash("x", 0.1f, "y", -1f, "time", 2f, "islocal", true, "easeType", iTween.EaseType.linear));
         yield return new WaitForSeconds(2f);
         GameObject.Find("railSound").GetComponent<AudioSource>().Stop();
         StopCoroutine("bar_loop");
@@ -117,8 +117,8 @@ public class shading : MonoBehaviour {
     IEnumerator action2() {
         yield return new WaitForSeconds(0.5f);
         GameObject.Find("machineSound").GetComponent<AudioSource>().Play();
-        iTween.RotateTo(GameObject.Find("handle"), iTween.Hash(new object[] { "x", -180f, "time", 1f, "easeType", iTween.EaseType.easeOutBounce }));
-        iTween.MoveTo(GameObject.Find("handle"), iTween.Hash(new object[] { "x", 1.29f, "y", -0.587f, "time", 1f, "islocal", true, "easeType", iTween.EaseType.linear }));
+        iTween.RotateTo(GameObject.Find("handle"), iTween.Hash("x", -180f, "time", 1f, "easeType", iTween.EaseType.easeOutBounce));
+        iTween.MoveTo(GameObject.Find("handle"), iTween.Hash("x", 1.29f, "y", -0.587f, "time", 1f, "islocal", true, "easeType", iTween.EaseType.linear));
         // Wheels resume their paused loops rather than starting new rotations, keeping their angle
         // from the last press.
         iTween.Resume(GameObject.Find("wheel"));
@@ -132,14 +132,14 @@ public class shading : MonoBehaviour {
         iTween.Pause(GameObject.Find("machine"));
         iTween.Pause(GameObject.Find("wheel"));
         iTween.Pause(GameObject.Find("small_wheel"));
-        iTween.RotateTo(GameObject.Find("handle"), iTween.Hash(new object[] { "x", -180f, "time", 1f, "easeType", iTween.EaseType.easeOutBounce }));
-        iTween.MoveTo(GameObject.Find("handle"), iTween.Hash(new object[] { "x", 1.29f, "y", -0.29f, "time", 1f, "islocal", true, "easeType", iTween.EaseType.linear }));
+        iTween.RotateTo(GameObject.Find("handle"), iTween.Hash("x", -180f, "time", 1f, "easeType", iTween.EaseType.easeOutBounce));
+        iTween.MoveTo(GameObject.Find("handle"), iTween.Hash("x", 1.29f, "y", -0.29f, "time", 1f, "islocal", true, "easeType", iTween.EaseType.linear));
         yield return new WaitForSeconds(0.1f);
         GameObject.Find("railSound").GetComponent<AudioSource>().Play();
         StartCoroutine("bar_loop");
-        iTween.MoveTo(GameObject.Find("shade2"), iTween.Hash(new object[] { "x", 7f, "y", -1f, "time", 2f, "easeType", iTween.EaseType.linear }));
+        iTween.MoveTo(GameObject.Find("shade2"), iTween.Hash("x", 7f, "y", -1f, "time", 2f, "easeType", iTween.EaseType.linear));
         // pes3 is brought in here so action3 has a piece to card.
-        iTween.MoveTo(GameObject.Find("pes3"), iTween.Hash(new object[] { "x", 0.1f, "y", -1f, "time", 2f, "islocal", true, "easeType", iTween.EaseType.linear }));
+        iTween.MoveTo(GameObject.Find("pes3"), iTween.Hash("x", 0.1f, "y", -1f, "time", 2f, "islocal", true, "easeType", iTween.EaseType.linear));
         yield return new WaitForSeconds(2f);
         StopCoroutine("bar_loop");
         GameObject.Find("railSound").GetComponent<AudioSource>().Stop();
@@ -154,8 +154,8 @@ public class shading : MonoBehaviour {
     {
         yield return new WaitForSeconds(0.5f);
         GameObject.Find("machineSound").GetComponent<AudioSource>().Play();
-        iTween.RotateTo(GameObject.Find("handle"), iTween.Hash(new object[] { "x", -180f, "time", 1f, "easeType", iTween.EaseType.easeOutBounce }));
-        iTween.MoveTo(GameObject.Find("handle"), iTween.Hash(new object[] { "x", 1.29f, "y", -0.587f, "time", 1f, "islocal", true, "easeType", iTween.EaseType.linear }));
+        iTween.RotateTo(GameObject.Find("handle"), iTween.Hash("x", -180f, "time", 1f, "easeType", iTween.EaseType.easeOutBounce));
+        iTween.MoveTo(GameObject.Find("handle"), iTween.Hash("x", 1.29f, "y", -0.587f, "time", 1f, "islocal", true, "easeType", iTween.EaseType.linear));
         iTween.Resume(GameObject.Find("wheel"));
         iTween.Resume(GameObject.Find("small_wheel"));
         yield return new WaitForSeconds(1f);
@@ -167,12 +167,12 @@ public class shading : MonoBehaviour {
         iTween.Pause(GameObject.Find("machine"));
         iTween.Pause(GameObject.Find("wheel"));
         iTween.Pause(GameObject.Find("small_wheel"));
-        iTween.RotateTo(GameObject.Find("handle"), iTween.Hash(new object[] { "x", -180f, "time", 1f, "easeType", iTween.EaseType.easeOutBounce }));
-        iTween.MoveTo(GameObject.Find("handle"), iTween.Hash(new object[] { "x", 1.29f, "y", -0.29f, "time", 1f, "islocal", true, "easeType", iTween.EaseType.linear }));
+        iTween.RotateTo(GameObject.Find("handle"), iTween.Hash("x", -180f, "time", 1f, "easeType", iTween.EaseType.easeOutBounce));
+        iTween.MoveTo(GameObject.Find("handle"), iTween.Hash("x", 1.29f, "y", -0.29f, "time", 1f, "islocal", true, "easeType", iTween.EaseType.linear));
         yield return new WaitForSeconds(0.1f);
         StartCoroutine("bar_loop");
         GameObject.Find("railSound").GetComponent<AudioSource>().Play();
-        iTween.MoveTo(GameObject.Find("shade3"), iTween.Hash(new object[] { "x", 7f, "y", -1f, "time", 2f, "easeType", iTween.EaseType.linear }));
+        iTween.MoveTo(GameObject.Find("shade3"), iTween.Hash("x", 7f, "y", -1f, "time", 2f, "easeType", iTween.EaseType.linear));
         yield return new WaitForSeconds(2f);
         StopCoroutine("bar_loop");
         GameObject.Find("railSound").GetComponent<AudioSource>().Stop();

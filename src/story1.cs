@@ -49,7 +49,7 @@ public class story1 : MonoBehaviour {
         GameObject.Find("s11").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("s11").GetComponent<tk2dSprite>().GetSpriteIdByName("1 sheep"));
         // Shrinks the dragged sheep to nothing rather than destroying it, since others still look
         // it up by name.
-        iTween.ScaleTo(GameObject.Find("s1"), iTween.Hash(new object[] { "x", 0f, "y", 0f, "time", 0.1f, "easeType", iTween.EaseType.linear }));
+        iTween.ScaleTo(GameObject.Find("s1"), iTween.Hash("x", 0f, "y", 0f, "time", 0.1f, "easeType", iTween.EaseType.linear));
         GameObject.Find("s2").AddComponent<Drag>();
         GameObject.Find("s2").AddComponent<ScaleBtnEffect>();
     }
@@ -57,7 +57,7 @@ public class story1 : MonoBehaviour {
         Invoke("playSheepSound", 0.5f);
         GameObject.Find("leaveSound").GetComponent<AudioSource>().Play();
         GameObject.Find("s11").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("s11").GetComponent<tk2dSprite>().GetSpriteIdByName("2 sheep"));
-        iTween.ScaleTo(GameObject.Find("s2"), iTween.Hash(new object[] { "x", 0f, "y", 0f, "time", 0.1f, "easeType", iTween.EaseType.linear }));
+        iTween.ScaleTo(GameObject.Find("s2"), iTween.Hash("x", 0f, "y", 0f, "time", 0.1f, "easeType", iTween.EaseType.linear));
         GameObject.Find("s3").AddComponent<Drag>();
         GameObject.Find("s3").AddComponent<ScaleBtnEffect>();
     }
@@ -65,7 +65,7 @@ public class story1 : MonoBehaviour {
         Invoke("playSheepSound", 0.5f);
         GameObject.Find("leaveSound").GetComponent<AudioSource>().Play();
         GameObject.Find("s11").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("s11").GetComponent<tk2dSprite>().GetSpriteIdByName("3 sheep"));
-        iTween.ScaleTo(GameObject.Find("s3"), iTween.Hash(new object[] { "x", 0f, "y", 0f, "time", 0.1f, "easeType", iTween.EaseType.linear }));
+        iTween.ScaleTo(GameObject.Find("s3"), iTween.Hash("x", 0f, "y", 0f, "time", 0.1f, "easeType", iTween.EaseType.linear));
         GameObject.Find("s4").AddComponent<Drag>();
         GameObject.Find("s4").AddComponent<ScaleBtnEffect>();
     }
@@ -73,7 +73,7 @@ public class story1 : MonoBehaviour {
         Invoke("playSheepSound", 0.5f);
         GameObject.Find("leaveSound").GetComponent<AudioSource>().Play();
         GameObject.Find("s11").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("s11").GetComponent<tk2dSprite>().GetSpriteIdByName("4 sheep"));
-        iTween.ScaleTo(GameObject.Find("s4"), iTween.Hash(new object[] { "x", 0f, "y", 0f, "time", 0.1f, "easeType", iTween.EaseType.linear }));
+        iTween.ScaleTo(GameObject.Find("s4"), iTween.Hash("x", 0f, "y", 0f, "time", 0.1f, "easeType", iTween.EaseType.linear));
         GameObject.Find("s5").AddComponent<Drag>();
         GameObject.Find("s5").AddComponent<ScaleBtnEffect>();
     }
@@ -81,7 +81,7 @@ public class story1 : MonoBehaviour {
         Invoke("playSheepSound", 0.5f);
         GameObject.Find("leaveSound").GetComponent<AudioSource>().Play();
         GameObject.Find("s11").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("s11").GetComponent<tk2dSprite>().GetSpriteIdByName("5 sheep"));
-        iTween.ScaleTo(GameObject.Find("s5"), iTween.Hash(new object[] { "x", 0f, "y", 0f, "time", 0.1f, "easeType", iTween.EaseType.linear }));
+        iTween.ScaleTo(GameObject.Find("s5"), iTween.Hash("x", 0f, "y", 0f, "time", 0.1f, "easeType", iTween.EaseType.linear));
         GameObject.Find("s6").AddComponent<Drag>();
         GameObject.Find("s6").AddComponent<ScaleBtnEffect>();
     }
@@ -89,7 +89,7 @@ public class story1 : MonoBehaviour {
         Invoke("playSheepSound", 0.5f);
         GameObject.Find("leaveSound").GetComponent<AudioSource>().Play();
         GameObject.Find("s11").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("s11").GetComponent<tk2dSprite>().GetSpriteIdByName("6 sheep"));
-        iTween.ScaleTo(GameObject.Find("s6"), iTween.Hash(new object[] { "x", 0f, "y", 0f, "time", 0.1f, "easeType", iTween.EaseType.linear }));
+        iTween.ScaleTo(GameObject.Find("s6"), iTween.Hash("x", 0f, "y", 0f, "time", 0.1f, "easeType", iTween.EaseType.linear));
         // After the sixth sheep the move and back buttons appear; no further sheep is unlocked.
         move.SetActive(true);
         back.SetActive(true);
