@@ -302,9 +302,9 @@ public class designing : MonoBehaviour {
 		
 		// The button is enabled only after the fade, so "next" cannot be tapped while still
 		// invisible.
-		GameObject.Find("next".ToString()).AddComponent<ScaleBtnEffect>();
+		GameObject.Find("next").AddComponent<ScaleBtnEffect>();
 		
-		GameObject.Find("next".ToString()).GetComponent<tk2dButton>().enabled = true;		
+		GameObject.Find("next").GetComponent<tk2dButton>().enabled = true;		
 		
 	}
 	

@@ -238,9 +238,9 @@ public class freezing : MonoBehaviour {
 			yield return new WaitForSeconds(0.2f);
 		}
 		
-		GameObject.Find("next".ToString()).AddComponent<ScaleBtnEffect>();
+		GameObject.Find("next").AddComponent<ScaleBtnEffect>();
 		
-		GameObject.Find("next".ToString()).GetComponent<tk2dButton>().enabled = true;		
+		GameObject.Find("next").GetComponent<tk2dButton>().enabled = true;		
 		
 	}
 	
