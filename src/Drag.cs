@@ -1084,7 +1084,6 @@ public class Drag : MonoBehaviour
 		// fixed order, so their resting order after release is that constant and not whatever they
 		// had before.
 		gameObject.GetComponent <Renderer> ().sortingOrder = sortOrd;
-		gameObject.GetComponent <Renderer> ().sortingOrder = sortOrd;
 		if (gameObject.transform.name == "cutter") {
 			if (GameObject.Find ("cutter_s").GetComponent <AudioSource> ().isPlaying)
 				GameObject.Find ("cutter_s").GetComponent <AudioSource> ().Pause ();
